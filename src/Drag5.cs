@@ -105,7 +105,7 @@ public class Drag5 : MonoBehaviour
         }
         if (base.gameObject.transform.name == "Medicine3")
         {
-            UnityEngine.Object.FindObjectOfType<Scene10>().Scalebuttoneffectdestroy(base.gameObject);
+            UnityEngine.Object.FindObjectOfType<Scene10>().Scalebuttoneffect(base.gameObject);
             GameObject.Find("Medicine_Indication").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
             GameObject.Find("Medicine_Indication").GetComponent<iTween>().enabled = true;
         }

@@ -16,6 +16,7 @@ public class MainMenu : MonoBehaviour
     IEnumerator Start()
     {
         bg = false;
+        StartCoroutine(red_bg());
         yield return new WaitForSeconds(0.5f);
         iTween.MoveTo(GameObject.Find("Tray"), iTween.Hash("x", 0f, "y", -3.3f));
         yield return new WaitForSeconds(0.3f);

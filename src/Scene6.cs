@@ -876,6 +876,6 @@ public class Scene6 : MonoBehaviour {
 		GameObject.Find ("Button_Sound").GetComponent<AudioSource> ().Play ();
 		yield return new WaitForSeconds (.3f);
 		SceneManager.LoadScene (SceneManager.GetActiveScene ().buildIndex + 1);
-		RALNELOR.Instance.ShowInterstitial ("ads");
+		DMAD.Instance.ShowInterstitial ("ads");
 	}
 }
