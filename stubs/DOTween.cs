@@ -26,7 +26,7 @@ namespace DG.Tweening
 			if (!playing) return true;
 			if (!begun) { begun = true; begin(); }
 			elapsed += Time.deltaTime;
-			float t = duration <= 0 ? 1 : Math.Min(elapsed / duration, 1);
+			float t = elapsed >= duration - 1e-4f ? 1 : elapsed / duration;
 			apply(t);
 			if (t < 1) return true;
 			if (loops > 0 && --loops == 0) return false;

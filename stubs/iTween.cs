@@ -71,7 +71,7 @@ public class iTween : MonoBehaviour
 	void Update()
 	{
 		elapsed += Time.deltaTime;
-		float t = time <= 0 ? 1 : Math.Min(elapsed / time, 1);
+		float t = elapsed >= time - 1e-4f ? 1 : elapsed / time;
 		Current = Vector3.Lerp(from, to, Ease(t));
 		if (t < 1) return;
 		if (loop == LoopType.none) { gameObject.Remove(this); return; }
