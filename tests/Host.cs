@@ -59,23 +59,45 @@ public abstract class Host
 
 	protected static void Press(string name) => Press(At(name).x, At(name).y);
 
-	/// Presses at from, moves to to in steps of at most 0.05 with one frame each, then releases.
-	protected static void DragTo(Vector3 from, Vector3 to)
+	protected static Vector3 V(float x, float y) => new Vector3(x, y, 0);
+
+	/// Presses at the first point, moves through the others in steps of at most 0.05 with one
+	/// frame each, holds for the given frames, then releases.
+	protected static void DragAlong(int hold, params Vector3[] points)
 	{
-		Player.MouseDown(from.x, from.y);
+		Player.MouseDown(points[0].x, points[0].y);
 		Player.Frame();
-		int steps = Math.Max(1, (int)Math.Ceiling((to - from).magnitude / 0.05f));
-		for (int i = 1; i <= steps; i++)
+		for (int k = 1; k < points.Length; k++)
 		{
-			var p = Vector3.Lerp(from, to, i / (float)steps);
-			Player.MouseMove(p.x, p.y);
-			Player.Frame();
+			var (from, to) = (points[k - 1], points[k]);
+			int steps = Math.Max(1, (int)Math.Ceiling((to - from).magnitude / 0.05f));
+			for (int i = 1; i <= steps; i++)
+			{
+				var p = Vector3.Lerp(from, to, i / (float)steps);
+				Player.MouseMove(p.x, p.y);
+				Player.Frame();
+			}
 		}
+		for (int i = 0; i < hold; i++) Player.Frame();
 		Player.MouseUp();
 		Player.Frame();
 	}
 
-	protected static void DragTo(string tool, float x, float y) => DragTo(At(tool), new Vector3(x, y, 0));
+	protected static void DragTo(string tool, float x, float y) => DragAlong(0, At(tool), V(x, y));
+
+	protected static GameObject Under(GameObject parent, GameObject child)
+	{
+		child.transform.parent = parent.transform;
+		return child;
+	}
+
+	protected static GameObject Collider(string name, float x, float y, float size, bool enabled)
+	{
+		var go = Make(name, x, y, typeof(BoxCollider));
+		go.GetComponent<BoxCollider>().size = V(size, size);
+		go.GetComponent<BoxCollider>().enabled = enabled;
+		return go;
+	}
 
 	protected static void Near(float expected, float actual) => Assert.Equal(expected, actual, 2);
 
