@@ -7,7 +7,8 @@ public class HeartTests : Surgery
 	/// the current.
 	void HeartScene()
 	{
-		BuildChest("Scene_4", typeof(SceneFour), "Scissor_Indication1", "Scissor_Indication2", "Heart_Indication1", "New_Heart_Indication", "Current_Indication");
+		BuildChest("Scene_4", typeof(SceneFour), 11, 11, "Scissor_Indication1", "Scissor_Indication2", "Heart_Indication1", "New_Heart_Indication", "Current_Indication");
+		ChainedStitches();
 		Sprite("Scissor", 10, -3.86f);
 		Collider("Vein1", 0, 0, 0.3f, false);
 		Collider("Vein2", 0.9f, 0.3f, 0.3f, false);

@@ -18,7 +18,8 @@ public class StomachLungTests : Surgery
 
 	void StomachScene()
 	{
-		BuildChest("Scene_5", typeof(Scene5), "Bacteria_Indication", "Food_Sucker_Indication", "Coin_Indication");
+		BuildChest("Scene_5", typeof(Scene5), 11, 11, "Bacteria_Indication", "Food_Sucker_Indication", "Coin_Indication");
+		ChainedStitches();
 		Inside();
 		for (int n = 1; n <= 10; n++) Sprite("Food" + n, 0.5f, 1.5f);
 		Sprite("Food_Sucker", -10, -3.9f);
@@ -29,7 +30,8 @@ public class StomachLungTests : Surgery
 
 	void LungScene()
 	{
-		BuildChest("Scene_6", typeof(Scene6), "Bacteria_Indication", "Tube_Indication");
+		BuildChest("Scene_6", typeof(Scene6), 11, 11, "Bacteria_Indication", "Tube_Indication");
+		ChainedStitches();
 		Inside();
 		var laser = Sprite("Laser", -10, -7.9f);
 		laser.AddComponent<BoxCollider>().size = V(2.06f, 10.01f);

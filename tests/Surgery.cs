@@ -13,7 +13,7 @@ public abstract class Surgery : Host
 
 	/// Tools off screen, hints hidden, the marking dots, cut points and stitch points over the
 	/// chest, and the colliders that the scene turns on starting off.
-	protected void BuildChest(string rootName, Type sceneType, params string[] hints)
+	protected void BuildChest(string rootName, Type sceneType, int marks, int cuts, params string[] hints)
 	{
 		root = Make(rootName, 0, 0, sceneType);
 		scene = (MonoBehaviour)root.GetComponent<MonoBehaviour>();
@@ -44,7 +44,6 @@ public abstract class Surgery : Host
 		var anim = Button("Animation_button", 2.5f, -2, root, "anim_btn");
 		anim.GetComponent<tk2dButton>().enabled = false;
 		anim.GetComponent<BoxCollider>().enabled = false;
-		for (int n = 1; n <= 8; n++) Collider("Cut_Again_Collider" + n, -0.7f + 0.2f * (n - 1), 2, 0.1f, false);
 		Sprite("Bandage", 0, 1).transform.localScale = new Vector3(1, 0, 1);
 		Button("Next_Button", 10, 10, root, "next_btn");
 		Set("w_particles", Make("Win_Particles", 0, 0, typeof(ParticleSystem)));
@@ -52,17 +51,29 @@ public abstract class Surgery : Host
 		GameObject[] holders = { Make("Depth"), Make("Col"), Make("Arrows"), Make("Cut_Depth"), Make("Cut_Col"), Sprite("Blade_Indication", -3, 3) };
 		string[] fields = { "depth", "col", "arrows", "cut_depth", "cut_col", "blade_ind" };
 		for (int i = 0; i < fields.Length; i++) Set(fields[i], holders[i]);
-		for (int n = 1; n <= 11; n++)
+		for (int n = 1; n <= marks; n++)
 		{
-			float x = -1 + 0.2f * (n - 1);
-			Set("d" + n, Under(holders[0], Sprite("Dot" + n, x, 1)));
-			Under(holders[1], Collider("Collider" + n, x, 1, 0.1f, true));
-			Under(holders[2], Sprite("Arrow" + n, x, 1.3f));
-			Set("cut_d" + n, Under(holders[3], Sprite("Cut_Dot" + n, x, 1.5f)));
-			Under(holders[4], Collider("C_Collider" + n, x, 1.5f, 0.1f, true));
+			Set("d" + n, Under(holders[0], Sprite("Dot" + n, X(n, marks), 1)));
+			Under(holders[1], Collider("Collider" + n, X(n, marks), 1, 0.05f, true));
+			Under(holders[2], Sprite("Arrow" + n, X(n, marks), 1.3f));
+		}
+		for (int n = 1; n <= cuts; n++)
+		{
+			Set("cut_d" + n, Under(holders[3], Sprite("Cut_Dot" + n, X(n, cuts), 1.5f)));
+			Under(holders[4], Collider("C_Collider" + n, X(n, cuts), 1.5f, 0.05f, true));
 		}
 		Set("m_ind", Sprite("Marker_Indication", -3, 3));
 		foreach (var held in holders) held.SetActive(false);
+	}
+
+	/// The n-th of count points in a row 0.1 apart, centred on x = 0.
+	protected static float X(int n, int count) => 0.1f * (n - 1) - 0.05f * (count - 1);
+
+	/// The stitch points that turn each other on in a chain, the first one off until the scene
+	/// turns it on.
+	protected static void ChainedStitches()
+	{
+		for (int n = 1; n <= 8; n++) Collider("Cut_Again_Collider" + n, X(n, 8), 2, 0.05f, false);
 	}
 
 	protected void Set(string field, GameObject value) => scene.GetType().GetField(field).SetValue(scene, value);
@@ -104,19 +115,26 @@ public abstract class Surgery : Host
 		Player.Run(1.6f);
 	}
 
-	/// The 11 marks, then the 11 cuts. The marker's tip sits 0.94 left of and 0.34 below its pivot
-	/// while it is held, the blade's 0.5 left and 0.81 above.
-	protected void MarkAndCut()
+	/// The marks, then the cuts. The marker's tip sits 0.94 left of and 0.34 below its pivot while
+	/// it is held, the blade's 0.5 left and 0.81 above.
+	protected void MarkAndCut(int marks = 11, int cuts = 11)
 	{
-		DragAlong(0, At("Marker"), V(-0.06f, 1.34f), V(1.94f, 1.34f));
-		Assert.Equal(11, Counter("mark"));
+		DragAlong(0, At("Marker"), V(X(1, marks) + 0.94f, 1.34f), V(X(marks, marks) + 0.94f, 1.34f));
+		Assert.Equal(marks, Counter("mark"));
 		Assert.Null(Find("Arrow5"));
 		Player.Run(1.6f);
-		DragAlong(0, At("Blade"), V(-0.5f, 0.69f), V(1.5f, 0.69f));
-		Assert.Equal(11, Counter("cuts"));
+		DragAlong(0, At("Blade"), V(X(1, cuts) + 0.5f, 0.69f), V(X(cuts, cuts) + 0.5f, 0.69f));
+		Assert.Equal(cuts, Counter("cuts"));
 		Player.Frame();
 		Assert.Equal(0, Alpha("Marks"));
 		Player.Run(1.6f);
+	}
+
+	/// A needle sweep along the stitch points. The needle's tip sits 1 left of and 0.27 below its
+	/// pivot while it is held.
+	protected static void Stitch(int count)
+	{
+		DragAlong(0, At("Needle"), V(X(1, count) + 1, 2.27f), V(X(count, count) + 1, 2.27f));
 	}
 
 	protected void Open(Vector3 opener1, Vector3 opener2)
@@ -128,13 +146,12 @@ public abstract class Surgery : Host
 		PressAnimationButton(4);
 	}
 
-	/// The four closing presses, then the 8 stitches. The needle's tip sits 1 left of and 0.27
-	/// below its pivot while it is held.
+	/// The four closing presses, then the 8 stitches.
 	protected void CloseAndStitch()
 	{
 		PressAnimationButton(4);
 		Player.Run(2.5f);
-		DragAlong(0, At("Needle"), V(0.3f, 2.27f), V(1.7f, 2.27f));
+		Stitch(8);
 		Assert.Equal("body-stich-8", Find("Cut").GetComponent<tk2dSprite>().spriteName);
 		Player.Run(1.2f);
 	}
