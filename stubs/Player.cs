@@ -2,10 +2,8 @@
 // triggers, mouse, Update, coroutines, destroys, scene loads) and takes the pointer and keys.
 // Not Unity's API: the example, the tests and anyone trying a job drive the game through it.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -109,13 +107,9 @@ namespace UnityEngine
 		static IEnumerable<MonoBehaviour> Receivers(GameObject go) =>
 			go.Behaviours().Cast<MonoBehaviour>().Where(b => b.enabled);
 
-		static void Send(MonoBehaviour b, string message, params object[] args)
+		static void Send(MonoBehaviour b, string message, Collider other = null)
 		{
-			if (b.destroyed || !b.gameObject.activeInHierarchy) return;
-			var types = args.Select(a => a.GetType() == typeof(BoxCollider) ? typeof(Collider) : a.GetType()).ToArray();
-			var m = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
-			if (m == null) return;
-			if (m.Invoke(b, args) is IEnumerator routine) b.StartCoroutine(routine);
+			if (!b.destroyed && b.gameObject.activeInHierarchy) b.Receive(message, other);
 		}
 
 		internal static void Step(Coroutine co)

@@ -171,13 +171,7 @@ namespace UnityEngine
 		public void SendMessage(string method)
 		{
 			bool received = false;
-			foreach (MonoBehaviour b in Behaviours())
-			{
-				var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-				if (m == null) continue;
-				received = true;
-				if (m.Invoke(b, null) is IEnumerator routine) b.StartCoroutine(routine);
-			}
+			foreach (MonoBehaviour b in Behaviours()) received |= b.Receive(method);
 			if (!received) throw new MissingMethodException($"SendMessage {method} has no receiver on {name}");
 		}
 
@@ -259,6 +253,17 @@ namespace UnityEngine
 		}
 
 		public static void print(object message) => Console.WriteLine(message);
+
+		// Calls the named method, public or private, if this behaviour has it; an IEnumerator
+		// result runs as a coroutine.
+		internal bool Receive(string message, Collider other = null)
+		{
+			var types = other == null ? Type.EmptyTypes : new[] { typeof(Collider) };
+			var m = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
+			if (m == null) return false;
+			if (m.Invoke(this, other == null ? null : new object[] { other }) is IEnumerator routine) StartCoroutine(routine);
+			return true;
+		}
 	}
 
 	public class Collider : Component

@@ -100,13 +100,7 @@ public class BrainTests : Surgery
 	{
 		Load(7, BrainScene);
 		Inject(V(0.35f, 1.3f));
-		var start = At("Liquid1");
-		DragTo("Liquid1", 2.5f, -3f);
-		Player.Frame();
-		Near(start.x, start.y, At("Liquid1"));
-		Assert.Equal(1, Alpha("Liquid1_Indication"));
-		Assert.True(Find("Liquid1_Indication").GetComponent<iTween>().enabled);
-		Assert.Same(Find("Liquid1").transform, Find("Liquid1_cap").transform.parent);
+		ReleaseLiquidOutside();
 	}
 
 	[Fact]

@@ -132,15 +132,7 @@ public class StomachLungTests : Surgery
 	{
 		Load(5, StomachScene);
 		Inject(V(1, 0));
-		var start = At("Liquid1");
-		DragTo("Liquid1", 2.5f, -3f);
-		Player.Frame();
-		Near(start.x, start.y, At("Liquid1"));
-		Assert.Equal(1, Alpha("Liquid1_Indication"));
-		Assert.True(Find("Liquid1_Indication").GetComponent<iTween>().enabled);
-		Assert.Same(Find("Liquid1").transform, Find("Liquid1_cap").transform.parent);
-		Near(-0.017f, 0.093f, Find("Liquid1_cap").transform.localPosition);
-		Assert.False(Find("Liquid1_Particle").GetComponent<ParticleSystem>().isPlaying);
+		ReleaseLiquidOutside();
 	}
 
 	[Fact]

@@ -115,6 +115,21 @@ public abstract class Surgery : Host
 		Player.Run(1.6f);
 	}
 
+	/// The first liquid released outside its box: back where it was picked up, its hint showing and
+	/// its cap back on the bottle, with nothing poured.
+	protected void ReleaseLiquidOutside()
+	{
+		var start = At("Liquid1");
+		DragTo("Liquid1", 2.5f, -3f);
+		Player.Frame();
+		Near(start.x, start.y, At("Liquid1"));
+		Assert.Equal(1, Alpha("Liquid1_Indication"));
+		Assert.True(Find("Liquid1_Indication").GetComponent<iTween>().enabled);
+		Assert.Same(Find("Liquid1").transform, Find("Liquid1_cap").transform.parent);
+		Near(-0.017f, 0.093f, Find("Liquid1_cap").transform.localPosition);
+		Assert.False(Find("Liquid1_Particle").GetComponent<ParticleSystem>().isPlaying);
+	}
+
 	/// The marks, then the cuts. The marker's tip sits 0.94 left of and 0.34 below its pivot while
 	/// it is held, the blade's 0.5 left and 0.81 above.
 	protected void MarkAndCut(int marks = 11, int cuts = 11)
