@@ -125,8 +125,7 @@ namespace UnityEngine
 		static (float minX, float minY, float maxX, float maxY) Box(BoxCollider c)
 		{
 			var t = c.transform;
-			Vector3 scale = t.localScale;
-			for (var p = t.parent; p != null; p = p.parent) scale = Vector3.Scale(p.localScale, scale);
+			Vector3 scale = t.lossyScale;
 			Vector3 mid = t.position + Vector3.Scale(c.center, scale);
 			float w = Math.Abs(c.size.x * scale.x) / 2, h = Math.Abs(c.size.y * scale.y) / 2;
 			return (mid.x - w, mid.y - h, mid.x + w, mid.y + h);
