@@ -96,8 +96,11 @@ public class Scene7 : MonoBehaviour {
             iTween.MoveTo(GameObject.Find("Blade"), iTween.Hash("x", 10f));
             StartCoroutine(blade_wait());
         }
-        // Drag4 fades each stain below alpha 0 and then turns its collider off.
-        if (!blood_helper && GameObject.Find("Blood1").GetComponent<tk2dSprite>().color.a < 0 && GameObject.Find("Blood2").GetComponent<tk2dSprite>().color.a < 0 && GameObject.Find("Blood3").GetComponent<tk2dSprite>().color.a < 0)
+        // Drag4 fades each stain below alpha 0 and, on a later touch, turns its collider off and
+        // destroys its hint; the step ends only once all three stains are finished that way.
+        if (!blood_helper && GameObject.Find("Blood1").GetComponent<tk2dSprite>().color.a < 0 && !GameObject.Find("Blood1").GetComponent<BoxCollider>().enabled
+            && GameObject.Find("Blood2").GetComponent<tk2dSprite>().color.a < 0 && !GameObject.Find("Blood2").GetComponent<BoxCollider>().enabled
+            && GameObject.Find("Blood3").GetComponent<tk2dSprite>().color.a < 0 && !GameObject.Find("Blood3").GetComponent<BoxCollider>().enabled)
         {
             blood_helper = true;
             dragdestroy(GameObject.Find("Blood_Remover"));

@@ -72,6 +72,11 @@ public class BrainTests : Surgery
 	{
 		OpenSkull();
 		for (int n = 1; n <= 3; n++) Wipe(n, 110);
+		for (int n = 1; n <= 3; n++)
+		{
+			Assert.Null(Find("Blood_Indication" + n));
+			Assert.False(Find("Blood" + n).GetComponent<BoxCollider>().enabled);
+		}
 		Player.Run(2.2f);
 		Near(-0.5f, 1.2f, At("Skull"));
 		for (int n = 1; n <= 4; n++) DragTo("Bolt" + n, 0, 0);
