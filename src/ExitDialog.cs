@@ -4,9 +4,9 @@ public class ExitDialog : MonoBehaviour
 {
     void Update()
     {
-        // GetKey is true on every frame Escape (the Android back button) is held, so the slide-in
-        // and the button disabling repeat while it stays down.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame Escape (the Android back button) goes down, so the
+        // slide-in and the button disabling run once per press.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             iTween.MoveTo(GameObject.Find("ExitDialog"), iTween.Hash("x", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack));
             // The menu buttons stay disabled while the dialog is shown so taps cannot reach them.

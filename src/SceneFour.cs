@@ -386,9 +386,8 @@ public void opener2_drag(){
 		yield return new WaitForSeconds(0.5f);
 		drag(GameObject.Find("Scissor"));
 		Scalebuttoneffect(GameObject.Find("Scissor"));
-		// Writes s on whichever Drag1 FindObjectOfType returns first. It runs right after drag()
-		// adds one to the scissor.
-		FindObjectOfType<Drag1>().s = 1;
+		// Writes s on the Drag1 that drag() has just added to the scissor.
+		GameObject.Find("Scissor").GetComponent<Drag1>().s = 1;
 		GameObject.Find("Vein2").GetComponent<BoxCollider>().enabled = true;
 	yield return new WaitForSeconds(0.5f);
 		GameObject.Find("Scissor_Indication1").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);

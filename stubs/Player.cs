@@ -29,6 +29,7 @@ namespace UnityEngine
 			touching.Clear();
 			mouseEvents.Clear();
 			Input.keys.Clear();
+			Input.pressed.Clear();
 			Input.mousePosition = Vector3.zero;
 			mouseHeld = false;
 			mouseTarget = null;
@@ -62,7 +63,7 @@ namespace UnityEngine
 		public static void MouseDown(float x, float y) { MouseMove(x, y); mouseEvents.Enqueue(true); }
 		public static void MouseMove(float x, float y) => Input.mousePosition = new Vector3(x, y, 0);
 		public static void MouseUp() => mouseEvents.Enqueue(false);
-		public static void KeyDown(KeyCode key) => Input.keys.Add(key);
+		public static void KeyDown(KeyCode key) { if (Input.keys.Add(key)) Input.pressed.Add(key); }
 		public static void KeyUp(KeyCode key) => Input.keys.Remove(key);
 
 		public static void Run(float seconds)
@@ -81,6 +82,7 @@ namespace UnityEngine
 			Triggers();
 			Mouse();
 			foreach (var b in Live()) if (b.started) Send(b, "Update");
+			Input.pressed.Clear();
 			double now = frame / 60.0;
 			foreach (var co in coroutines.ToArray())
 				if (!co.done && now >= co.resumeAt - 1e-6 && frame >= co.resumeFrame) Step(co);

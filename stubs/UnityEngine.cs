@@ -82,7 +82,9 @@ namespace UnityEngine
 	{
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		public static Vector3 mousePosition { get; internal set; }
+		internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 		public static bool GetKey(KeyCode key) => keys.Contains(key);
+		public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
 	}
 
 	public class Object
