@@ -47,7 +47,7 @@ public class Drag2 : MonoBehaviour
 
         GameObject.Find("Pick_Sound").GetComponent<AudioSource>().Play();
 
-        if ((transform.gameObject.transform).name == "Marker")
+        if (gameObject.transform.name == "Marker")
         {
             // The scale effect is removed while the tool is held and put back by Scalebuttoneffect
             // in OnMouseUp.
@@ -59,7 +59,7 @@ public class Drag2 : MonoBehaviour
         }
 
 
-        if ((transform.gameObject.transform).name == "Injection")
+        if (gameObject.transform.name == "Injection")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             // The hint's iTween is disabled and its alpha set to 0 together. Disabling alone would
@@ -68,7 +68,7 @@ public class Drag2 : MonoBehaviour
             GameObject.Find("Injection_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
         }
-        if ((transform.gameObject.transform).name == "Liquid1")
+        if (gameObject.transform.name == "Liquid1")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             // The cap moves to the scene root so it stays put, rotated, while the bottle follows
@@ -82,7 +82,7 @@ public class Drag2 : MonoBehaviour
             // 0.
             iTween.RotateTo(GameObject.Find("Liquid1_cap"), iTween.Hash("z", 179.831f));
         }
-        if ((transform.gameObject.transform).name == "Liquid2")
+        if (gameObject.transform.name == "Liquid2")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             // Same cap handling as Liquid1, using the Liquid2 objects.
@@ -93,7 +93,7 @@ public class Drag2 : MonoBehaviour
             iTween.RotateTo(GameObject.Find("Liquid2_cap"), iTween.Hash("z", 179.831f));
         }
 
-        if ((transform.gameObject.transform).name == "Cotton")
+        if (gameObject.transform.name == "Cotton")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Cotton_Indication").GetComponent<iTween>().enabled = false;
@@ -101,7 +101,7 @@ public class Drag2 : MonoBehaviour
 
         }
 
-        if ((transform.gameObject.transform).name == "Cotton2")
+        if (gameObject.transform.name == "Cotton2")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Cotton2_Indication").GetComponent<iTween>().enabled = false;
@@ -109,7 +109,7 @@ public class Drag2 : MonoBehaviour
 
         }
 
-        if ((transform.gameObject.transform).name == "Blade")
+        if (gameObject.transform.name == "Blade")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             // The blade hint is reached through the scene reference rather than by name. It is
@@ -123,7 +123,7 @@ public class Drag2 : MonoBehaviour
             gameObject.GetComponent<BoxCollider>().center = new Vector2(-0.5f, 0.81f);
         }
 
-        if ((transform.gameObject.transform).name == "Opener1")
+        if (gameObject.transform.name == "Opener1")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Opener_Indication").GetComponent<iTween>().enabled = false;
@@ -131,12 +131,12 @@ public class Drag2 : MonoBehaviour
         }
 
         // Opener2 has no hint of its own here; only the scale effect is toggled.
-        if ((transform.gameObject.transform).name == "Opener2")
+        if (gameObject.transform.name == "Opener2")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
         }
 
-        if ((transform.gameObject.transform).name == "Bacteria_Cleaner")
+        if (gameObject.transform.name == "Bacteria_Cleaner")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Bacteria_Indication").GetComponent<iTween>().enabled = false;
@@ -147,7 +147,7 @@ public class Drag2 : MonoBehaviour
             GameObject.Find("Bacteria_Cleaner_Sound").GetComponent<AudioSource>().Play();
         }
 
-        if ((transform.gameObject.transform).name == "Food_Sucker")
+        if (gameObject.transform.name == "Food_Sucker")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Food_Sucker_Indication").GetComponent<iTween>().enabled = false;
@@ -156,7 +156,7 @@ public class Drag2 : MonoBehaviour
             // food is gone.
             GameObject.Find("Food_Cleaner_Sound").GetComponent<AudioSource>().Play();
         }
-        if ((transform.gameObject.transform).name == "Coin_Picker")
+        if (gameObject.transform.name == "Coin_Picker")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Coin_Indication").GetComponent<iTween>().enabled = false;
@@ -164,7 +164,7 @@ public class Drag2 : MonoBehaviour
         }
 
 
-        if ((transform.gameObject.transform).name == "Needle")
+        if (gameObject.transform.name == "Needle")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Needle_Indication").GetComponent<iTween>().enabled = false;
@@ -176,7 +176,7 @@ public class Drag2 : MonoBehaviour
             gameObject.GetComponent<BoxCollider>().center = new Vector2(-1, -0.27f);
         }
 
-        if ((transform.gameObject.transform).name == "Bandage1")
+        if (gameObject.transform.name == "Bandage1")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffectdestroy(gameObject);
             GameObject.Find("Bandage_Indication").GetComponent<iTween>().enabled = false;
@@ -207,7 +207,7 @@ public class Drag2 : MonoBehaviour
 
         // Target box for the injection is x in (-0.7, 1.58) and y in (-2.20, 0.53). Every bound is
         // strict, so standing exactly on an edge does not count.
-        if ((transform.gameObject.transform).name == "Injection")
+        if (gameObject.transform.name == "Injection")
         {
             if (transform.position.x >  -0.7f)
             {
@@ -228,7 +228,7 @@ public class Drag2 : MonoBehaviour
         }
     
 
-        if ((transform.gameObject.transform).name == "Liquid1")
+        if (gameObject.transform.name == "Liquid1")
         {
 
             // Liquid1, Liquid2 and both cottons share the box x in (-1.04, 1.35) and y in (-2.07,
@@ -249,7 +249,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Liquid2")
+        if (gameObject.transform.name == "Liquid2")
         {
 
             if (transform.position.x > -1.04f)
@@ -268,7 +268,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Cotton")
+        if (gameObject.transform.name == "Cotton")
         {
             if (transform.position.x > -1.04f)
             {
@@ -291,7 +291,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Cotton2")
+        if (gameObject.transform.name == "Cotton2")
         {
 
             if (transform.position.x > -1.04f)
@@ -310,7 +310,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Opener1")
+        if (gameObject.transform.name == "Opener1")
         {
 
             // Both openers share the wider box x in (-1.67, 2.16) and y in (-2.02, 1.24).
@@ -330,7 +330,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Opener2")
+        if (gameObject.transform.name == "Opener2")
         {
 
             if (transform.position.x > -1.67f)
@@ -349,7 +349,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Bacteria_Cleaner")
+        if (gameObject.transform.name == "Bacteria_Cleaner")
         {
             // Bacteria cleaner and food sucker share the box x in (-0.59, 2.98) and y in (-2.48,
             // 3.51).
@@ -396,7 +396,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Food_Sucker")
+        if (gameObject.transform.name == "Food_Sucker")
         {
             if (transform.position.x > -0.59f)
             {
@@ -450,7 +450,7 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Bandage1")
+        if (gameObject.transform.name == "Bandage1")
         {
             // Bandage box is x in (-1.42, 1.54) and y in (-0.04, 2.33). It sits higher than the
             // other targets.
@@ -483,11 +483,11 @@ public class Drag2 : MonoBehaviour
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
-        if ((transform.gameObject.transform).name == "Marker")
+        if (gameObject.transform.name == "Marker")
         { 
             // Each dot collider is disabled as it is hit, so each counts toward mark once. With
             // eleven dots, mark reaches at most 11 from this code.
-            if ((other.transform).name == "Collider1")
+            if (other.transform.name == "Collider1")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 // The dot and its arrow are hidden together, so the dot and arrow names must stay
@@ -497,7 +497,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider2")
+            if (other.transform.name == "Collider2")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow2"));
@@ -506,7 +506,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider3")
+            if (other.transform.name == "Collider3")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow3"));
@@ -514,7 +514,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider4")
+            if (other.transform.name == "Collider4")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow4"));
@@ -522,7 +522,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider5")
+            if (other.transform.name == "Collider5")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow5"));
@@ -530,7 +530,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider6")
+            if (other.transform.name == "Collider6")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow6"));
@@ -538,7 +538,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider7")
+            if (other.transform.name == "Collider7")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow7"));
@@ -546,7 +546,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider8")
+            if (other.transform.name == "Collider8")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow8"));
@@ -554,7 +554,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider9")
+            if (other.transform.name == "Collider9")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow9"));
@@ -562,7 +562,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider10")
+            if (other.transform.name == "Collider10")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow10"));
@@ -570,7 +570,7 @@ public class Drag2 : MonoBehaviour
                 FindObjectOfType<Scene5>().mark += 1;
                 print(FindObjectOfType<Scene5>().mark);
             }
-            if ((other.transform).name == "Collider11")
+            if (other.transform.name == "Collider11")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Arrow11"));
@@ -580,71 +580,71 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Blade")
+        if (gameObject.transform.name == "Blade")
         {
             // Same one-time rule as the marker: each of the eleven cut colliders adds to cuts
             // once.
-            if ((other.transform).name == "C_Collider1")
+            if (other.transform.name == "C_Collider1")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d1.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider2")
+            if (other.transform.name == "C_Collider2")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d2.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider3")
+            if (other.transform.name == "C_Collider3")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d3.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider4")
+            if (other.transform.name == "C_Collider4")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d4.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider5")
+            if (other.transform.name == "C_Collider5")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d5.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider6")
+            if (other.transform.name == "C_Collider6")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d6.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider7")
+            if (other.transform.name == "C_Collider7")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d7.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider8")
+            if (other.transform.name == "C_Collider8")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d8.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider9")
+            if (other.transform.name == "C_Collider9")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d9.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider10")
+            if (other.transform.name == "C_Collider10")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d10.SetActive(false);
                 FindObjectOfType<Scene5>().cuts += 1;
             }
-            if ((other.transform).name == "C_Collider11")
+            if (other.transform.name == "C_Collider11")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 FindObjectOfType<Scene5>().cut_d11.SetActive(false);
@@ -652,9 +652,9 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Coin_Picker")
+        if (gameObject.transform.name == "Coin_Picker")
         {
-            if ((other.transform).name == "Coin")
+            if (other.transform.name == "Coin")
             {
                 // Disabling the coin's collider first keeps repeated contacts from re-running the
                 // pickup.
@@ -668,11 +668,11 @@ public class Drag2 : MonoBehaviour
             }
         }
 
-        if ((transform.gameObject.transform).name == "Needle")
+        if (gameObject.transform.name == "Needle")
         {
             // Stitches run in a fixed chain. Each collider enables the next, so the needle must
             // pass 1 to 8 in order. The first collider has to be enabled by the scene.
-            if ((other.transform).name == "Cut_Again_Collider1")
+            if (other.transform.name == "Cut_Again_Collider1")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 // The sprite for the Cut object moves through body-stich-1 to 8 as the chain
@@ -680,43 +680,43 @@ public class Drag2 : MonoBehaviour
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-1");
                 GameObject.Find("Cut_Again_Collider2").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider2")
+            if (other.transform.name == "Cut_Again_Collider2")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-2");
                 GameObject.Find("Cut_Again_Collider3").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider3")
+            if (other.transform.name == "Cut_Again_Collider3")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-3");
                 GameObject.Find("Cut_Again_Collider4").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider4")
+            if (other.transform.name == "Cut_Again_Collider4")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-4");
                 GameObject.Find("Cut_Again_Collider5").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider5")
+            if (other.transform.name == "Cut_Again_Collider5")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-5");
                 GameObject.Find("Cut_Again_Collider6").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider6")
+            if (other.transform.name == "Cut_Again_Collider6")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-6");
                 GameObject.Find("Cut_Again_Collider7").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider7")
+            if (other.transform.name == "Cut_Again_Collider7")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-7");
                 GameObject.Find("Cut_Again_Collider8").GetComponent<BoxCollider>().enabled = true;
             }
-            if ((other.transform).name == "Cut_Again_Collider8")
+            if (other.transform.name == "Cut_Again_Collider8")
             {
                 other.GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Cut").GetComponent<tk2dSprite>().SetSprite("body-stich-8");
@@ -744,21 +744,21 @@ public class Drag2 : MonoBehaviour
         gameObject.transform.position = pos;
 
 
-        if ((transform.gameObject.transform).name == "Marker")
+        if (gameObject.transform.name == "Marker")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             gameObject.GetComponent<BoxCollider>().size = new Vector2(2.04f, 1.008f);
             gameObject.GetComponent<BoxCollider>().center = new Vector2(0f, 0f);
         }
 
-        if ((transform.gameObject.transform).name == "Injection")
+        if (gameObject.transform.name == "Injection")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Injection_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("Injection_Indication").GetComponent<iTween>().enabled = true;
         }
 
-        if ((transform.gameObject.transform).name == "Liquid1")
+        if (gameObject.transform.name == "Liquid1")
         {
             GameObject.Find("Liquid1_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("Liquid1_Indication").GetComponent<iTween>().enabled = true;
@@ -772,7 +772,7 @@ public class Drag2 : MonoBehaviour
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
         }
 
-        if ((transform.gameObject.transform).name == "Liquid2")
+        if (gameObject.transform.name == "Liquid2")
         {
             GameObject.Find("Liquid2_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("Liquid2_Indication").GetComponent<iTween>().enabled = true;
@@ -783,21 +783,21 @@ public class Drag2 : MonoBehaviour
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
         }
 
-        if ((transform.gameObject.transform).name == "Cotton")
+        if (gameObject.transform.name == "Cotton")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Cotton_Indication").GetComponent<iTween>().enabled = true;
             GameObject.Find("Cotton_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         }
 
-        if ((transform.gameObject.transform).name == "Cotton2")
+        if (gameObject.transform.name == "Cotton2")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Cotton2_Indication").GetComponent<iTween>().enabled = true;
             GameObject.Find("Cotton2_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         }
 
-        if ((transform.gameObject.transform).name == "Blade")
+        if (gameObject.transform.name == "Blade")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             FindObjectOfType<Scene5>().blade_ind.SetActive(true);
@@ -806,19 +806,19 @@ public class Drag2 : MonoBehaviour
             gameObject.GetComponent<BoxCollider>().center = new Vector2(0, 0);
         }
 
-        if ((transform.gameObject.transform).name == "Opener1")
+        if (gameObject.transform.name == "Opener1")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Opener_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("Opener_Indication").GetComponent<iTween>().enabled = true;
         }
 
-        if ((transform.gameObject.transform).name == "Opener2")
+        if (gameObject.transform.name == "Opener2")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
         }
 
-        if ((transform.gameObject.transform).name == "Food_Sucker")
+        if (gameObject.transform.name == "Food_Sucker")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Food_Sucker_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -828,7 +828,7 @@ public class Drag2 : MonoBehaviour
             GameObject.Find("Food_Cleaner_Sound").GetComponent<AudioSource>().Stop();
         }
 
-        if ((transform.gameObject.transform).name == "Bacteria_Cleaner")
+        if (gameObject.transform.name == "Bacteria_Cleaner")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Bacteria_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -838,14 +838,14 @@ public class Drag2 : MonoBehaviour
             GameObject.Find("Bacteria_Cleaner_Sound").GetComponent<AudioSource>().Stop();
         }
 
-        if ((transform.gameObject.transform).name == "Coin_Picker")
+        if (gameObject.transform.name == "Coin_Picker")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Coin_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("Coin_Indication").GetComponent<iTween>().enabled = true;
         }
 
-        if ((transform.gameObject.transform).name == "Needle")
+        if (gameObject.transform.name == "Needle")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Needle_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -856,7 +856,7 @@ public class Drag2 : MonoBehaviour
             gameObject.GetComponent<BoxCollider>().size = new Vector3(2.18f, 0.65f, 1);
         }
 
-        if ((transform.gameObject.transform).name == "Bandage1")
+        if (gameObject.transform.name == "Bandage1")
         {
             FindObjectOfType<Scene5>().Scalebuttoneffect(gameObject);
             GameObject.Find("Bandage_Indication").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
