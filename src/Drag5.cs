@@ -45,9 +45,9 @@ public class Drag5 : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 vector2 = Camera.main.ScreenToWorldPoint(position) + offset;
-        transform.position = vector2;
+        Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+        transform.position = curPosition;
         if (base.gameObject.transform.name == "X_Ray_Machine")
         {
             // Runs on every drag frame while the tool is inside the box, so dragdestroy and
