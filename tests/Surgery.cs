@@ -16,7 +16,7 @@ public abstract class Surgery : Host
 	protected void BuildChest(string rootName, Type sceneType, int marks, int cuts, params string[] hints)
 	{
 		root = Make(rootName, 0, 0, sceneType);
-		scene = (MonoBehaviour)root.GetComponent<MonoBehaviour>();
+		scene = root.GetComponent<MonoBehaviour>();
 		Sounds("Button_Sound", "Pick_Sound", "Position_Sound", "Liquid_Sound", "Scissor_Sound", "Bandage_Sound", "Winning_Sound");
 		Make("tk2dCamera", 0, 0, typeof(tk2dCamera));
 		Sprite("Upper_Body");
